@@ -1,0 +1,19 @@
+using System;
+
+namespace Zalvotia.Lantavia.PersonnelMonitoring.Clients.Dtos
+{
+    public class CreatePersonnelMonitoringClientNodeDto
+    {
+        public Guid ClientId { get; set; }
+
+        public Guid AreaId { get; set; }
+
+        public Guid AreaItemId { get; set; }
+
+        public string Code { get; set; }
+
+        public string Name { get; set; }
+
+        public string Remark { get; set; }
+    }
+}

@@ -1,0 +1,27 @@
+using System;
+
+namespace Zalvotia.Lantavia.PersonnelMonitoring.Clients.Dtos
+{
+    public class PersonnelMonitoringClientNodeDto
+    {
+        public Guid Id { get; set; }
+
+        public Guid ClientId { get; set; }
+
+        public string ClientName { get; set; }
+
+        public Guid AreaId { get; set; }
+
+        public string AreaName { get; set; }
+
+        public Guid AreaItemId { get; set; }
+
+        public string AreaItemName { get; set; }
+
+        public string Code { get; set; }
+
+        public string Name { get; set; }
+
+        public string Remark { get; set; }
+    }
+}

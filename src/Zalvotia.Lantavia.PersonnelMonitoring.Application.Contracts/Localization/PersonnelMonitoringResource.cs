@@ -1,0 +1,9 @@
+namespace Zalvotia.Lantavia.PersonnelMonitoring.Localization
+{
+    /// <summary>
+    /// Marks the module's texts; they are in PersonnelMonitoringResource.resx beside this file.
+    /// </summary>
+    public class PersonnelMonitoringResource
+    {
+    }
+}

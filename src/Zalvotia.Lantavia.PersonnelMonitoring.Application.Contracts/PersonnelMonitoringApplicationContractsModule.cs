@@ -1,0 +1,8 @@
+using Volo.Abp.Modularity;
+
+namespace Zalvotia.Lantavia.PersonnelMonitoring
+{
+    public class PersonnelMonitoringApplicationContractsModule : AbpModule
+    {
+    }
+}
