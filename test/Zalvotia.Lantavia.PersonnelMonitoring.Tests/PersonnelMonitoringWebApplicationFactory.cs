@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Data.Sqlite;
+using Xunit;
 
 namespace Zalvotia.Lantavia.PersonnelMonitoring.Tests
 {
@@ -38,6 +39,16 @@ namespace Zalvotia.Lantavia.PersonnelMonitoring.Tests
             }
 
             return await client.PostAsync(url, new FormUrlEncodedContent(form)).ConfigureAwait(false);
+        }
+
+        /// <summary>
+        /// Saves a new row through its create modal and reads its id from the list that shows it.
+        /// </summary>
+        public static async Task<string> CreateAsync(HttpClient client, string createUrl, Dictionary<string, string> fields, string listUrl)
+        {
+            Assert.Equal(HttpStatusCode.NoContent, (await PostModalAsync(client, createUrl, fields).ConfigureAwait(false)).StatusCode);
+            var list = await client.GetStringAsync(listUrl).ConfigureAwait(false);
+            return Regex.Match(list, ">" + fields["ViewModel.Name"] + "</td>.*?id=([0-9a-f-]{36})", RegexOptions.Singleline).Groups[1].Value;
         }
 
         private static string Attribute(string input, string name)
