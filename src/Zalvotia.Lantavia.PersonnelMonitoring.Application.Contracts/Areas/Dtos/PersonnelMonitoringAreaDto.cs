@@ -1,11 +1,10 @@
 using System;
+using Volo.Abp.Application.Dtos;
 
 namespace Zalvotia.Lantavia.PersonnelMonitoring.Areas.Dtos
 {
-    public class PersonnelMonitoringAreaDto
+    public class PersonnelMonitoringAreaDto : EntityDto<Guid>
     {
-        public Guid Id { get; set; }
-
         public string Name { get; set; }
 
         public string Remark { get; set; }

@@ -1,11 +1,10 @@
 using System;
+using Volo.Abp.Application.Dtos;
 
 namespace Zalvotia.Lantavia.PersonnelMonitoring.Areas.Dtos
 {
-    public class PersonnelMonitoringAreaItemDto
+    public class PersonnelMonitoringAreaItemDto : EntityDto<Guid>
     {
-        public Guid Id { get; set; }
-
         public Guid AreaId { get; set; }
 
         public string AreaName { get; set; }

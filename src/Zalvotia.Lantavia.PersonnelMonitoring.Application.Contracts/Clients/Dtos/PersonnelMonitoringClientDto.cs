@@ -1,11 +1,10 @@
 using System;
+using Volo.Abp.Application.Dtos;
 
 namespace Zalvotia.Lantavia.PersonnelMonitoring.Clients.Dtos
 {
-    public class PersonnelMonitoringClientDto
+    public class PersonnelMonitoringClientDto : EntityDto<Guid>
     {
-        public Guid Id { get; set; }
-
         public string Name { get; set; }
 
         public string Code { get; set; }

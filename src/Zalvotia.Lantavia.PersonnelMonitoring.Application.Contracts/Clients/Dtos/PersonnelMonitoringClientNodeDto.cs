@@ -1,11 +1,10 @@
 using System;
+using Volo.Abp.Application.Dtos;
 
 namespace Zalvotia.Lantavia.PersonnelMonitoring.Clients.Dtos
 {
-    public class PersonnelMonitoringClientNodeDto
+    public class PersonnelMonitoringClientNodeDto : EntityDto<Guid>
     {
-        public Guid Id { get; set; }
-
         public Guid ClientId { get; set; }
 
         public string ClientName { get; set; }

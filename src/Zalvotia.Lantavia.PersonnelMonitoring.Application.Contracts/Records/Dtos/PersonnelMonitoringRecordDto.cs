@@ -1,11 +1,10 @@
 using System;
+using Volo.Abp.Application.Dtos;
 
 namespace Zalvotia.Lantavia.PersonnelMonitoring.Records.Dtos
 {
-    public class PersonnelMonitoringRecordDto
+    public class PersonnelMonitoringRecordDto : EntityDto<Guid>
     {
-        public Guid Id { get; set; }
-
         public Guid ClientNodeId { get; set; }
 
         public string ClientNodeName { get; set; }
