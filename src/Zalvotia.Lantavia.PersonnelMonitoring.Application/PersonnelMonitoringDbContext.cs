@@ -1,5 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Zalvotia.Lantavia.PersonnelMonitoring.Areas;
+using Zalvotia.Lantavia.PersonnelMonitoring.Clients;
 
 namespace Zalvotia.Lantavia.PersonnelMonitoring
 {
@@ -8,6 +9,10 @@ namespace Zalvotia.Lantavia.PersonnelMonitoring
         public DbSet<PersonnelMonitoringArea> Areas { get; set; }
 
         public DbSet<PersonnelMonitoringAreaItem> AreaItems { get; set; }
+
+        public DbSet<PersonnelMonitoringClient> Clients { get; set; }
+
+        public DbSet<PersonnelMonitoringClientNode> ClientNodes { get; set; }
 
         public PersonnelMonitoringDbContext(DbContextOptions<PersonnelMonitoringDbContext> options)
             : base(options)
