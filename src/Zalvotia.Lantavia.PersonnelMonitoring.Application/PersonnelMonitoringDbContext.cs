@@ -1,6 +1,7 @@
 using Microsoft.EntityFrameworkCore;
 using Zalvotia.Lantavia.PersonnelMonitoring.Areas;
 using Zalvotia.Lantavia.PersonnelMonitoring.Clients;
+using Zalvotia.Lantavia.PersonnelMonitoring.Records;
 
 namespace Zalvotia.Lantavia.PersonnelMonitoring
 {
@@ -13,6 +14,8 @@ namespace Zalvotia.Lantavia.PersonnelMonitoring
         public DbSet<PersonnelMonitoringClient> Clients { get; set; }
 
         public DbSet<PersonnelMonitoringClientNode> ClientNodes { get; set; }
+
+        public DbSet<PersonnelMonitoringRecord> Records { get; set; }
 
         public PersonnelMonitoringDbContext(DbContextOptions<PersonnelMonitoringDbContext> options)
             : base(options)

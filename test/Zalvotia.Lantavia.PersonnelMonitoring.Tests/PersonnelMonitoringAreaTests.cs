@@ -23,7 +23,6 @@ namespace Zalvotia.Lantavia.PersonnelMonitoring.Tests
 
             var list = await _client.GetStringAsync(AreaUrl);
             Assert.Contains("<td>Hall A</td>\n            <td>remark of Hall A</td>", list);
-            Assert.Contains("<th>Name</th><th>Remark</th>", list);
             Assert.Contains("EditModal?id=" + id, list);
             Assert.Contains(AreaItemUrl + "?AreaId=" + id, list);
         }

@@ -14,7 +14,6 @@ namespace Volo.Abp.AspNetCore.Mvc.UI.Bootstrap.TagHelpers.Form
     /// model: hidden for [HiddenInput], read-only for [ReadOnlyInput], a select for [SelectItems],
     /// else a text box, each labelled by its [Display] name. Child content goes inside the form.
     /// </summary>
-    [HtmlTargetElement("abp-dynamic-form")]
     public class AbpDynamicFormTagHelper : TagHelper
     {
         private readonly IHtmlGenerator _generator;
