@@ -24,7 +24,7 @@ namespace Zalvotia.Lantavia.PersonnelMonitoring
         /// <summary>
         /// The DTOs, with the names they show read from the rows they name.
         /// </summary>
-        protected abstract IQueryable<TEntityDto> Query();
+        protected internal abstract IQueryable<TEntityDto> Query();
 
         protected abstract TEntity MapToEntity(TCreateDto input);
 

@@ -12,7 +12,7 @@ namespace Zalvotia.Lantavia.PersonnelMonitoring.Areas
         {
         }
 
-        protected override IQueryable<PersonnelMonitoringAreaDto> Query()
+        protected internal override IQueryable<PersonnelMonitoringAreaDto> Query()
         {
             return DbContext.Areas.Select(area => new PersonnelMonitoringAreaDto { Id = area.Id, Name = area.Name, Remark = area.Remark });
         }

@@ -12,7 +12,7 @@ namespace Zalvotia.Lantavia.PersonnelMonitoring.Areas
         {
         }
 
-        protected override IQueryable<PersonnelMonitoringAreaItemDto> Query()
+        protected internal override IQueryable<PersonnelMonitoringAreaItemDto> Query()
         {
             return from item in DbContext.AreaItems
                    join area in DbContext.Areas on item.AreaId equals area.Id

@@ -12,7 +12,7 @@ namespace Zalvotia.Lantavia.PersonnelMonitoring.Clients
         {
         }
 
-        protected override IQueryable<PersonnelMonitoringClientDto> Query()
+        protected internal override IQueryable<PersonnelMonitoringClientDto> Query()
         {
             return DbContext.Clients.Select(client => new PersonnelMonitoringClientDto { Id = client.Id, Name = client.Name, Code = client.Code, Remark = client.Remark });
         }

@@ -12,7 +12,7 @@ namespace Zalvotia.Lantavia.PersonnelMonitoring.Clients
         {
         }
 
-        protected override IQueryable<PersonnelMonitoringClientNodeDto> Query()
+        protected internal override IQueryable<PersonnelMonitoringClientNodeDto> Query()
         {
             return from node in DbContext.ClientNodes
                    join client in DbContext.Clients on node.ClientId equals client.Id

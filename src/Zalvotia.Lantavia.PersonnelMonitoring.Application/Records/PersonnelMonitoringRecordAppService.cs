@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Microsoft.EntityFrameworkCore;
 using Volo.Abp.Application.Dtos;
 using Volo.Abp.DependencyInjection;
+using Zalvotia.Lantavia.PersonnelMonitoring.Clients;
 using Zalvotia.Lantavia.PersonnelMonitoring.Records.Dtos;
 
 namespace Zalvotia.Lantavia.PersonnelMonitoring.Records
@@ -11,27 +12,26 @@ namespace Zalvotia.Lantavia.PersonnelMonitoring.Records
     public class PersonnelMonitoringRecordAppService : IPersonnelMonitoringRecordAppService, ITransientDependency
     {
         private readonly PersonnelMonitoringDbContext _dbContext;
+        private readonly PersonnelMonitoringClientNodeAppService _clientNodeAppService;
 
-        public PersonnelMonitoringRecordAppService(PersonnelMonitoringDbContext dbContext)
+        public PersonnelMonitoringRecordAppService(PersonnelMonitoringDbContext dbContext, PersonnelMonitoringClientNodeAppService clientNodeAppService)
         {
             _dbContext = dbContext;
+            _clientNodeAppService = clientNodeAppService;
         }
 
         private IQueryable<PersonnelMonitoringRecordDto> Query()
         {
             return from record in _dbContext.Records
-                   join node in _dbContext.ClientNodes on record.ClientNodeId equals node.Id
-                   join client in _dbContext.Clients on node.ClientId equals client.Id
-                   join area in _dbContext.Areas on node.AreaId equals area.Id
-                   join item in _dbContext.AreaItems on node.AreaItemId equals item.Id
+                   join node in _clientNodeAppService.Query() on record.ClientNodeId equals node.Id
                    select new PersonnelMonitoringRecordDto
                    {
                        Id = record.Id,
                        ClientNodeId = record.ClientNodeId,
                        ClientNodeName = node.Name,
-                       ClientName = client.Name,
-                       AreaName = area.Name,
-                       AreaItemName = item.Name,
+                       ClientName = node.ClientName,
+                       AreaName = node.AreaName,
+                       AreaItemName = node.AreaItemName,
                        PersonnelName = record.PersonnelName,
                        CreationTime = record.CreationTime
                    };
@@ -47,7 +47,7 @@ namespace Zalvotia.Lantavia.PersonnelMonitoring.Records
         /// </summary>
         public async Task<PersonnelMonitoringRecordDto> CreateAsync(CreatePersonnelMonitoringRecordDto input)
         {
-            await _dbContext.ClientNodes.SingleAsync(node => node.Id == input.ClientNodeId).ConfigureAwait(false);
+            await _clientNodeAppService.GetAsync(input.ClientNodeId).ConfigureAwait(false);
             var record = new PersonnelMonitoringRecord { ClientNodeId = input.ClientNodeId, PersonnelName = input.PersonnelName, CreationTime = DateTime.Now };
             _dbContext.Records.Add(record);
             await _dbContext.SaveChangesAsync().ConfigureAwait(false);
