@@ -33,8 +33,7 @@ namespace Zalvotia.Lantavia.PersonnelMonitoring.Web.Pages.PersonnelMonitoring.Ar
         /// </summary>
         public virtual async Task OnGetAsync()
         {
-            var dto = await _areaService.GetAsync(AreaId).ConfigureAwait(false);
-            AreaDto = dto;
+            AreaDto = await _areaService.GetAsync(AreaId).ConfigureAwait(false);
         }
     } 
 }

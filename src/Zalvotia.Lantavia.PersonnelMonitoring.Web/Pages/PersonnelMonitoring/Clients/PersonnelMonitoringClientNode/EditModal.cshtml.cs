@@ -34,8 +34,8 @@ namespace Zalvotia.Lantavia.PersonnelMonitoring.Web.Pages.PersonnelMonitoring.Cl
 
         public virtual async Task OnGetAsync()
         {
-            PersonnelMonitoringClientNodeDto? client = await _service.GetAsync(Id).ConfigureAwait(false);
-            ViewModel = ObjectMapper.Map<PersonnelMonitoringClientNodeDto, EditPersonnelMonitoringClientNodeViewModel>(client);
+            PersonnelMonitoringClientNodeDto? node = await _service.GetAsync(Id).ConfigureAwait(false);
+            ViewModel = ObjectMapper.Map<PersonnelMonitoringClientNodeDto, EditPersonnelMonitoringClientNodeViewModel>(node);
         }
         public virtual async Task<IActionResult> OnPostAsync()
         {

@@ -30,8 +30,7 @@ namespace Zalvotia.Lantavia.PersonnelMonitoring.Web.Pages.PersonnelMonitoring.Cl
         public async virtual Task OnGetAsync()
         {
             // Loads the client header shown above the node list; an unknown ClientId fails here.
-            PersonnelMonitoringClientDto client = await _clientService.GetAsync(ClientId).ConfigureAwait(false);
-            ClientDto = client;
+            ClientDto = await _clientService.GetAsync(ClientId).ConfigureAwait(false);
         }
 
     }
