@@ -26,7 +26,7 @@ namespace Zalvotia.Lantavia.PersonnelMonitoring.Web
 
             // There is no create map from the area item DTO because the create modal for area
             // items builds its view model from scratch.
-            CreateMap<PersonnelMonitoringAreaItemDto,EditPersonnelMonitoringAreaItemViewModel > ();
+            CreateMap<PersonnelMonitoringAreaItemDto, EditPersonnelMonitoringAreaItemViewModel>();
             CreateMap<CreatePersonnelMonitoringAreaItemViewModel, CreatePersonnelMonitoringAreaItemDto>();
             CreateMap<EditPersonnelMonitoringAreaItemViewModel, UpdatePersonnelMonitoringAreaItemDto>();
 

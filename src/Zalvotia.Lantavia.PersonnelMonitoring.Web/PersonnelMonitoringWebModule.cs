@@ -61,10 +61,6 @@ namespace Zalvotia.Lantavia.PersonnelMonitoring.Web
             {
                 options.AddMaps<PersonnelMonitoringWebModule>(validate: true);
             });
-
-            Configure<Microsoft.AspNetCore.Mvc.RazorPages.RazorPagesOptions>(options =>
-            {
-            });
         }
     }
 }

@@ -29,7 +29,7 @@ namespace Zalvotia.Lantavia.PersonnelMonitoring.Web.Pages.PersonnelMonitoring.Cl
         /// </summary>
         public virtual async Task<IActionResult> OnPostAsync()
         {
-            var dto = ObjectMapper.Map<ViewModels.CreatePersonnelMonitoringClientViewModel, CreatePersonnelMonitoringClientDto > (ViewModel);
+            var dto = ObjectMapper.Map<ViewModels.CreatePersonnelMonitoringClientViewModel, CreatePersonnelMonitoringClientDto>(ViewModel);
             await _service.CreateAsync(dto).ConfigureAwait(false);
 
             return NoContent();
